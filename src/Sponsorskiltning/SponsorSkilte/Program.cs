@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
@@ -9,7 +10,7 @@ namespace SponsorSkilte
         [STAThread]
         static void Main()
         {
-            string connectionString = "Data Source=203.0.113.10;Initial Catalog=NORDATRO_Skilte;Persist Security Info=True;User ID=<db-user>;Password=<db-password>";
+            string connectionString = ConfigurationManager.ConnectionStrings["NORDATROSkilteDB"].ConnectionString;
             SqlConnection connection = new SqlConnection(connectionString);
 
             try
