@@ -9,5 +9,5 @@ mkdir -p data
 dotnet build/stub/SqlServer.dll data/NORDATRO_Skilte.db src/Sponsorskiltning/SponsorSkilte/Database/NORDATRO_Skilte.sql "$@" &
 stub=$!
 trap 'kill $stub' EXIT
-until (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; do sleep 0.2; done
+until (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; do kill -0 $stub; sleep 0.2; done
 if [ -n "${DISPLAY:-}" ]; then mono build/app/SponsorSkilte.exe; else xvfb-run -a mono build/app/SponsorSkilte.exe; fi

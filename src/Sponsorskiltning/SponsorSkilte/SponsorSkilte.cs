@@ -39,12 +39,9 @@ namespace SponsorSkilte
         private bool Gyldig(object objekt)
         {
             var fejl = new List<ValidationResult>();
-            if (Validator.TryValidateObject(objekt, new ValidationContext(objekt), fejl))
-            {
-                return true;
-            }
+            bool gyldig = Validator.TryValidateObject(objekt, new ValidationContext(objekt), fejl);
             lblStatus.Text = string.Join(Environment.NewLine, fejl.Select(f => f.ErrorMessage));
-            return false;
+            return gyldig;
         }
 
         private void VisKontrakter()
