@@ -46,14 +46,15 @@ namespace SponsorSkilte
 
         private void VisKontrakter()
         {
+            var ikkeNedtaget = contract.GetActiveContractsAndNotDown();
             switch (cmbListe.SelectedIndex)
             {
                 case 1: lstKontrakter.DataSource = contract.GetWaitingContract(); break;
-                case 2: lstKontrakter.DataSource = contract.GetActiveContractsAndNotDown(); break;
+                case 2: lstKontrakter.DataSource = ikkeNedtaget; break;
                 default: lstKontrakter.DataSource = contract.GetNonCancelledContracts(true); break;
             }
             kunder = new List<Contract> { new Contract { Navn = "(ingen)" } };
-            kunder.AddRange(contract.GetActiveContractsAndNotDown());
+            kunder.AddRange(ikkeNedtaget);
             cmbKunde.DataSource = kunder;
         }
 
