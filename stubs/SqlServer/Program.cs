@@ -130,10 +130,10 @@ class Tds(Stream net, SqliteConnection db)
         for (int i = 0; r.BaseStream.Position < r.BaseStream.Length; i++)
         {
             var name = new string(r.ReadChars(r.ReadByte())).ToLowerInvariant();
-            r.ReadByte();
+            var status = r.ReadByte();
             var value = Read(r);
             if (i == 0) sql = (string)value;
-            else if (i > 1) parameters[name] = value;
+            else if (i > 1 && (status & 0x02) == 0) parameters[name] = value; // sent as "default": not supplied
         }
         Run(sql, parameters, true);
         B(0x79); I32(0);

@@ -140,6 +140,9 @@ namespace SponsorSkilte.Tests
             kontrakt.Bank_faktura_relation = "FI 71";
             kontrakt.Note = "Ring i maj";
             Assert.True(contract.UpdateContract(kontrakt));
+            var udenValgfrie = new Contract { Id = Guid.NewGuid(), Created = DateTime.Now.ToString(), Navn = "Uden note" };
+            Assert.True(contract.InsertContract(udenValgfrie));
+            Assert.True(contract.UpdateContract(udenValgfrie));
             var hal = new Area { Id = Guid.NewGuid(), Halnavn = "Hal " + Guid.NewGuid() };
             new Area().InsertArea(hal);
             new Spot().InsertSpot(new Spot { Id = Guid.NewGuid(), Placering = 7, Beskrivelse = "Mål", Hal = hal.Id, Kunde = kontrakt.Id });
@@ -170,6 +173,8 @@ namespace SponsorSkilte.Tests
             var ikkeNede = contract.GetActiveContractsAndNotDown();
             Assert.Contains(ikkeNede, k => k.Id == venter.Id);
             Assert.DoesNotContain(ikkeNede, k => k.Id == nede.Id);
+            Assert.Null(contract.GetActiveContractById(venter.Id));
+            Assert.Equal(nede.Id, contract.GetActiveContractById(nede.Id).Id);
         }
 
         [Fact]

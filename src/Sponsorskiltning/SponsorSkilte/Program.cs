@@ -25,6 +25,7 @@ namespace SponsorSkilte
             catch (System.Exception ex)
             {
                 System.Console.WriteLine("Error: " + ex.Message);
+                MessageBox.Show("Error: " + ex.Message);
             }
             finally
             {

@@ -332,9 +332,10 @@ namespace SponsorSkilte
             using (SqlConnection con = new SqlConnection(myConn))
             {
                 con.Open();
-                using (SqlCommand cmd = new SqlCommand(WhereIdQuery, con))
+                using (SqlCommand cmd = new SqlCommand(WhereIdWaitQuery, con))
                 {
                     cmd.Parameters.AddWithValue("@Id", id);
+                    cmd.Parameters.AddWithValue("@Venteposition", false);
                     using (SqlDataAdapter da = new SqlDataAdapter(cmd))
                     {
                         da.Fill(dt);
@@ -381,15 +382,15 @@ namespace SponsorSkilte
                         cmd.Parameters.AddWithValue("@Id", contract.Id);
                         cmd.Parameters.AddWithValue("@Created", contract.Created);
                         cmd.Parameters.AddWithValue("@Navn", contract.Navn);
-                        cmd.Parameters.AddWithValue("@PeriodFrom", contract.PeriodFrom);
-                        cmd.Parameters.AddWithValue("@PeriodTo", contract.PeriodTo);
+                        cmd.Parameters.AddWithValue("@PeriodFrom", (object)contract.PeriodFrom ?? DBNull.Value);
+                        cmd.Parameters.AddWithValue("@PeriodTo", (object)contract.PeriodTo ?? DBNull.Value);
                         cmd.Parameters.AddWithValue("@Venteposition", contract.Venteposition);
-                        cmd.Parameters.AddWithValue("@Hal", contract.Hal);
-                        cmd.Parameters.AddWithValue("@Placering", contract.Placering);
+                        cmd.Parameters.AddWithValue("@Hal", (object)contract.Hal ?? DBNull.Value);
+                        cmd.Parameters.AddWithValue("@Placering", (object)contract.Placering ?? DBNull.Value);
                         cmd.Parameters.AddWithValue("@Bank_faktura_relation", !string.IsNullOrWhiteSpace(contract.Bank_faktura_relation) ? contract.Bank_faktura_relation : "");
                         cmd.Parameters.AddWithValue("@Betalt", contract.Betalt);
                         cmd.Parameters.AddWithValue("@SignDown", contract.SignDown);
-                        cmd.Parameters.AddWithValue("@Note", contract.Note);
+                        cmd.Parameters.AddWithValue("@Note", (object)contract.Note ?? DBNull.Value);
 
                         rowAffected = cmd.ExecuteNonQuery();
                     }
@@ -414,15 +415,15 @@ namespace SponsorSkilte
                     cmd.Parameters.AddWithValue("@Id", contract.Id);
                     cmd.Parameters.AddWithValue("@Created", contract.Created);
                     cmd.Parameters.AddWithValue("@Navn", contract.Navn);
-                    cmd.Parameters.AddWithValue("@PeriodFrom", contract.PeriodFrom);
-                    cmd.Parameters.AddWithValue("@PeriodTo", contract.PeriodTo);
+                    cmd.Parameters.AddWithValue("@PeriodFrom", (object)contract.PeriodFrom ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@PeriodTo", (object)contract.PeriodTo ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Venteposition", contract.Venteposition);
-                    cmd.Parameters.AddWithValue("@Hal", contract.Hal);
-                    cmd.Parameters.AddWithValue("@Placering", contract.Placering);
+                    cmd.Parameters.AddWithValue("@Hal", (object)contract.Hal ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Placering", (object)contract.Placering ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Bank_faktura_relation", !string.IsNullOrWhiteSpace(contract.Bank_faktura_relation) ? contract.Bank_faktura_relation : "");
                     cmd.Parameters.AddWithValue("@Betalt", contract.Betalt);
                     cmd.Parameters.AddWithValue("@SignDown", contract.SignDown);
-                    cmd.Parameters.AddWithValue("@Note", contract.Note);
+                    cmd.Parameters.AddWithValue("@Note", (object)contract.Note ?? DBNull.Value);
 
                     rowAffected = cmd.ExecuteNonQuery();
                 }
@@ -441,17 +442,17 @@ namespace SponsorSkilte
                     cmd.Parameters.AddWithValue("@Id", contract.Id);
                     cmd.Parameters.AddWithValue("@Created", contract.Created);
                     cmd.Parameters.AddWithValue("@Navn", contract.Navn);
-                    cmd.Parameters.AddWithValue("@PeriodFrom", contract.PeriodFrom);
-                    cmd.Parameters.AddWithValue("@PeriodTo", contract.PeriodTo);
+                    cmd.Parameters.AddWithValue("@PeriodFrom", (object)contract.PeriodFrom ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@PeriodTo", (object)contract.PeriodTo ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Venteposition", contract.Venteposition);
-                    cmd.Parameters.AddWithValue("@Hal", contract.Hal);
-                    cmd.Parameters.AddWithValue("@Placering", contract.Placering);
+                    cmd.Parameters.AddWithValue("@Hal", (object)contract.Hal ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Placering", (object)contract.Placering ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Faktura", contract.Faktura);
                     cmd.Parameters.AddWithValue("@FakturaFilnavn", contract.FakturaFilnavn);
                     cmd.Parameters.AddWithValue("@Bank_faktura_relation", !string.IsNullOrWhiteSpace(contract.Bank_faktura_relation) ? contract.Bank_faktura_relation : "");
                     cmd.Parameters.AddWithValue("@Betalt", contract.Betalt);
                     cmd.Parameters.AddWithValue("@SignDown", contract.SignDown);
-                    cmd.Parameters.AddWithValue("@Note", contract.Note);
+                    cmd.Parameters.AddWithValue("@Note", (object)contract.Note ?? DBNull.Value);
 
                     rowAffected = cmd.ExecuteNonQuery();
                 }
@@ -470,17 +471,17 @@ namespace SponsorSkilte
                     cmd.Parameters.AddWithValue("@Id", contract.Id);
                     cmd.Parameters.AddWithValue("@Created", contract.Created);
                     cmd.Parameters.AddWithValue("@Navn", contract.Navn);
-                    cmd.Parameters.AddWithValue("@PeriodFrom", contract.PeriodFrom);
-                    cmd.Parameters.AddWithValue("@PeriodTo", contract.PeriodTo);
+                    cmd.Parameters.AddWithValue("@PeriodFrom", (object)contract.PeriodFrom ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@PeriodTo", (object)contract.PeriodTo ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Venteposition", contract.Venteposition);
-                    cmd.Parameters.AddWithValue("@Hal", contract.Hal);
-                    cmd.Parameters.AddWithValue("@Placering", contract.Placering);
+                    cmd.Parameters.AddWithValue("@Hal", (object)contract.Hal ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Placering", (object)contract.Placering ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@Kontrakt", contract.Kontrakt);
                     cmd.Parameters.AddWithValue("@KontraktFilnavn", contract.KontraktFilnavn);
                     cmd.Parameters.AddWithValue("@Bank_faktura_relation", !string.IsNullOrWhiteSpace(contract.Bank_faktura_relation) ? contract.Bank_faktura_relation : "");
                     cmd.Parameters.AddWithValue("@Betalt", contract.Betalt);
                     cmd.Parameters.AddWithValue("@SignDown", contract.SignDown);
-                    cmd.Parameters.AddWithValue("@Note", contract.Note);
+                    cmd.Parameters.AddWithValue("@Note", (object)contract.Note ?? DBNull.Value);
 
                     rowAffected = cmd.ExecuteNonQuery();
                 }
