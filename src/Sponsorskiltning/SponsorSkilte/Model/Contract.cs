@@ -371,37 +371,29 @@ namespace SponsorSkilte
 
         public bool InsertContract(Contract contract)
         {
-            try
+            int rowAffected;
+            using (SqlConnection con = new SqlConnection(myConn))
             {
-                int rowAffected;
-                using (SqlConnection con = new SqlConnection(myConn))
+                con.Open();
+                using (SqlCommand cmd = new SqlCommand(InsertQuery, con))
                 {
-                    con.Open();
-                    using (SqlCommand cmd = new SqlCommand(InsertQuery, con))
-                    {
-                        cmd.Parameters.AddWithValue("@Id", contract.Id);
-                        cmd.Parameters.AddWithValue("@Created", contract.Created);
-                        cmd.Parameters.AddWithValue("@Navn", contract.Navn);
-                        cmd.Parameters.AddWithValue("@PeriodFrom", (object)contract.PeriodFrom ?? DBNull.Value);
-                        cmd.Parameters.AddWithValue("@PeriodTo", (object)contract.PeriodTo ?? DBNull.Value);
-                        cmd.Parameters.AddWithValue("@Venteposition", contract.Venteposition);
-                        cmd.Parameters.AddWithValue("@Hal", (object)contract.Hal ?? DBNull.Value);
-                        cmd.Parameters.AddWithValue("@Placering", (object)contract.Placering ?? DBNull.Value);
-                        cmd.Parameters.AddWithValue("@Bank_faktura_relation", !string.IsNullOrWhiteSpace(contract.Bank_faktura_relation) ? contract.Bank_faktura_relation : "");
-                        cmd.Parameters.AddWithValue("@Betalt", contract.Betalt);
-                        cmd.Parameters.AddWithValue("@SignDown", contract.SignDown);
-                        cmd.Parameters.AddWithValue("@Note", (object)contract.Note ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Id", contract.Id);
+                    cmd.Parameters.AddWithValue("@Created", contract.Created);
+                    cmd.Parameters.AddWithValue("@Navn", contract.Navn);
+                    cmd.Parameters.AddWithValue("@PeriodFrom", (object)contract.PeriodFrom ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@PeriodTo", (object)contract.PeriodTo ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Venteposition", contract.Venteposition);
+                    cmd.Parameters.AddWithValue("@Hal", (object)contract.Hal ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Placering", (object)contract.Placering ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@Bank_faktura_relation", !string.IsNullOrWhiteSpace(contract.Bank_faktura_relation) ? contract.Bank_faktura_relation : "");
+                    cmd.Parameters.AddWithValue("@Betalt", contract.Betalt);
+                    cmd.Parameters.AddWithValue("@SignDown", contract.SignDown);
+                    cmd.Parameters.AddWithValue("@Note", (object)contract.Note ?? DBNull.Value);
 
-                        rowAffected = cmd.ExecuteNonQuery();
-                    }
+                    rowAffected = cmd.ExecuteNonQuery();
                 }
-                return rowAffected > 0 ? true : false;
             }
-            catch (Exception ex)
-            {
-                string temp = ex.Message;
-                throw;
-            }
+            return rowAffected > 0;
         }
 
         public bool UpdateContract(Contract contract)
@@ -428,7 +420,7 @@ namespace SponsorSkilte
                     rowAffected = cmd.ExecuteNonQuery();
                 }
             }
-            return rowAffected > 0 ? true : false;
+            return rowAffected > 0;
         }
 
         public bool UpdateContractWithInvoice(Contract contract)
@@ -457,7 +449,7 @@ namespace SponsorSkilte
                     rowAffected = cmd.ExecuteNonQuery();
                 }
             }
-            return rowAffected > 0 ? true : false;
+            return rowAffected > 0;
         }
 
         public bool UpdateContractWithContractNote(Contract contract)
@@ -486,7 +478,7 @@ namespace SponsorSkilte
                     rowAffected = cmd.ExecuteNonQuery();
                 }
             }
-            return rowAffected > 0 ? true : false;
+            return rowAffected > 0;
         }
     }
 }
