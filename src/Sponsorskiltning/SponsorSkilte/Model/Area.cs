@@ -12,7 +12,7 @@ namespace SponsorSkilte
     {
         private const string SelectAllQuery = "Select * from Area";
         private const string WhereIdQuery = "Select * from Area where Id=@Id";
-        private const string WhereQuery = "Select * from Area where Halnavn=@Halnavn";
+        private const string WhereHalnavnQuery = "Select * from Area where Halnavn=@Halnavn";
         private const string InsertQuery = "Insert Into Area(Id,Halnavn) Values (@Id, @Halnavn)";
         private const string UpdateQuery = "Update Area set Halnavn=@Halnavn where Id=@Id";
         private const string DeleteQuery = "Delete from Area where Id=@Id";
@@ -89,7 +89,7 @@ namespace SponsorSkilte
             using (SqlConnection con = new SqlConnection(myConn))
             {
                 con.Open();
-                using (SqlCommand cmd = new SqlCommand(WhereQuery, con))
+                using (SqlCommand cmd = new SqlCommand(WhereHalnavnQuery, con))
                 {
                     using (SqlDataAdapter adapter = new SqlDataAdapter(cmd))
                     {

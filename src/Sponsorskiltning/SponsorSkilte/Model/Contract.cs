@@ -15,7 +15,7 @@ namespace SponsorSkilte
         const string SelectQuery = "Select * from Contract";
         const string WhereIdQuery = "Select * from Contract where Id=@Id";
         const string WhereIdWaitQuery = "Select * from Contract where Id=@Id AND Venteposition=@Venteposition";
-        const string SelectQueryWhereWaitSignQuery = "Select * from Contract where SignDown=@Signdown";
+        const string WhereSignDownQuery = "Select * from Contract where SignDown=@SignDown";
         const string WhereWaitingQuery = "Select * from Contract where Venteposition=@Venteposition";
         const string InsertQuery = "Insert Into Contract(Id, Created, Navn, PeriodFrom, PeriodTo, Venteposition, Hal, Placering, Bank_faktura_relation, Betalt, SignDown, Note) Values (@Id, @Created, @Navn, @PeriodFrom, @PeriodTo, @Venteposition, @Hal, @Placering, @Bank_faktura_relation, @Betalt, @SignDown, @Note)";
         const string UpdateQuery = "Update Contract set Created=@Created, Navn=@Navn, PeriodFrom=@PeriodFrom, PeriodTo=@PeriodTo, Venteposition=@Venteposition, Hal=@Hal, Placering=@Placering, Bank_faktura_relation=@Bank_faktura_relation, Betalt=@Betalt, SignDown=@SignDown, Note=@Note where Id=@Id";
@@ -98,7 +98,7 @@ namespace SponsorSkilte
             using (SqlConnection con = new SqlConnection(myConn))
             {
                 con.Open();
-                using (SqlCommand cmd = new SqlCommand(SelectQueryWhereWaitSignQuery, con))
+                using (SqlCommand cmd = new SqlCommand(WhereSignDownQuery, con))
                 {
                     cmd.Parameters.AddWithValue("@SignDown", false);
                     using (SqlDataAdapter da = new SqlDataAdapter(cmd))
@@ -146,7 +146,7 @@ namespace SponsorSkilte
             using (SqlConnection con = new SqlConnection(myConn))
             {
                 con.Open();
-                using (SqlCommand cmd = new SqlCommand(SelectQueryWhereWaitSignQuery, con))
+                using (SqlCommand cmd = new SqlCommand(WhereSignDownQuery, con))
                 {
                     cmd.Parameters.AddWithValue("@SignDown", false);
                     using (SqlDataAdapter da = new SqlDataAdapter(cmd))

@@ -12,7 +12,7 @@ namespace SponsorSkilte
         static string myConn = ConfigurationManager.ConnectionStrings["NORDATROSkilteDB"].ConnectionString;
 
         const string SelectQuery = "Select * from [User]";
-        const string WhereUsernamePasswordQuery = "Select * from [User] where Username=@Username COLLATE SQL_Latin1_General_CP1_CS_AS AND Password=@Password COLLATE SQL_Latin1_General_CP1_CS_AS";
+        const string WhereUsernamePasswordQuery = "Select * from [User] where UserName=@UserName COLLATE SQL_Latin1_General_CP1_CS_AS AND Password=@Password COLLATE SQL_Latin1_General_CP1_CS_AS";
         const string UpdateQuery = "Update [User] set UserName=@UserName, Password=@Password, LastLogin=@LastLogin where Id=@Id";
 
         public Guid Id { get; set; }
