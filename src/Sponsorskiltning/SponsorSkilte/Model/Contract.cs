@@ -1,4 +1,3 @@
-using SponsorSkilte.Properties;
 using System;
 using System.Collections.Generic;
 using System.Data;
