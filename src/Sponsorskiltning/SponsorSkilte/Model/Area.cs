@@ -49,9 +49,7 @@ namespace SponsorSkilte
                 areas.Add(area);
             }
 
-            List<Area> sortedAreas = areas.OrderBy(x => x.Halnavn).ToList();
-
-            return sortedAreas;
+            return areas.OrderBy(x => x.Halnavn).ToList();
         }
 
         public Area GetAreaById(Guid areaId)
